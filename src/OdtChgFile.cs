@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.BKHCommon;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ

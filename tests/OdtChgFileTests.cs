@@ -1,0 +1,76 @@
+using System;
+using System.Runtime.InteropServices;
+
+using Xunit;
+
+namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ.Tests
+{
+    /// <summary>
+    /// Tests of the change-file entry's name, its rejected names and its native layout.
+    /// </summary>
+    public class OdtChgFileTests
+    {
+        /// <summary>
+        /// A shorter name set after a longer one reads back alone.
+        /// </summary>
+        [Fact]
+        public void FileName_ReadsTheLastNameSet()
+        {
+            OdtChgFile file = new OdtChgFile();
+            Assert.Null(file.FileName);
+
+            file.FileName = "LONGER_GRAPHIC_NAME";
+            file.FileName = "SHORT";
+            Assert.Equal("SHORT", file.FileName);
+        }
+
+        /// <summary>
+        /// Null and names over 32 characters are rejected; 32 characters fill the buffer.
+        /// </summary>
+        [Fact]
+        public void FileName_RejectsNullAndOverlongNames()
+        {
+            OdtChgFile file = new OdtChgFile();
+            Assert.Throws<ArgumentException>(() => file.FileName = null);
+            Assert.Throws<ArgumentException>(() => file.FileName = new string('A', 33));
+
+            string full = new string('B', 32);
+            file.FileName = full;
+            Assert.Equal(full, file.FileName);
+        }
+
+        /// <summary>
+        /// The id comes first, little-endian, then the NUL-padded name; reading back restores both.
+        /// </summary>
+        [Fact]
+        public void Marshal_WritesIdThenNameBufferAndReadsBack()
+        {
+            OdtChgFile file = new OdtChgFile();
+            file.FileIdNum = 0x01020304;
+            file.FileName = "GRAPH01";
+
+            int size = Marshal.SizeOf<OdtChgFile>();
+            Assert.Equal(36, size);
+            IntPtr native = Marshal.AllocHGlobal(size);
+            try
+            {
+                Marshal.StructureToPtr(file, native, false);
+                byte[] bytes = new byte[size];
+                Marshal.Copy(native, bytes, 0, size);
+
+                byte[] expected = new byte[36];
+                new byte[] { 4, 3, 2, 1 }.CopyTo(expected, 0);
+                new byte[] { 0x47, 0x52, 0x41, 0x50, 0x48, 0x30, 0x31 }.CopyTo(expected, 4);
+                Assert.Equal(expected, bytes);
+
+                OdtChgFile back = Marshal.PtrToStructure<OdtChgFile>(native);
+                Assert.Equal(file.FileIdNum, back.FileIdNum);
+                Assert.Equal("GRAPH01", back.FileName);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(native);
+            }
+        }
+    }
+}
