@@ -72,6 +72,20 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ
                 ^ (fileName == null ? 0 : DataMarshal.ByteArrayToString(fileName).GetHashCode());
         }
 
+        /// <summary>
+        /// Holds for an entry with the same id and the same decoded name, as GetHashCode hashes them.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            if (!(obj is OdtChgFile))
+            {
+                return false;
+            }
+
+            OdtChgFile other = (OdtChgFile)obj;
+            return fileIdNum == other.fileIdNum && FileName == other.FileName;
+        }
+
         public static bool operator == (OdtChgFile arg1, OdtChgFile arg2)
         {
             return arg1.Equals(arg2);

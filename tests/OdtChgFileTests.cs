@@ -72,5 +72,27 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ.Tests
                 Marshal.FreeHGlobal(native);
             }
         }
+
+        /// <summary>
+        /// Entries set separately with the same id and name are equal and hash alike; id or name tells them apart.
+        /// </summary>
+        [Fact]
+        public void Equality_ComparesIdAndDecodedName()
+        {
+            OdtChgFile first = new OdtChgFile();
+            first.FileIdNum = 7;
+            first.FileName = "GRAPH01";
+            OdtChgFile second = new OdtChgFile();
+            second.FileIdNum = 7;
+            second.FileName = "GRAPH01";
+            Assert.True(first == second);
+            Assert.Equal(first.GetHashCode(), second.GetHashCode());
+
+            second.FileIdNum = 8;
+            Assert.True(first != second);
+            second.FileIdNum = 7;
+            second.FileName = "GRAPH02";
+            Assert.True(first != second);
+        }
     }
 }
