@@ -48,7 +48,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ
                 {
                     throw new ArgumentException("OdtChgFile.FileName Error : FileName is empty.");
                 }
-                else if (value.Length > BkhOdeqConstants.EQN_FNAME_LEN)
+                else if (value.Length >= BkhOdeqConstants.EQN_FNAME_LEN)
                 {
                     throw new ArgumentException("OdtChgFile.FileName Error : FileName is too long.");
                 }

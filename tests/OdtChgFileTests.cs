@@ -25,18 +25,18 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.ODEQ.Tests
         }
 
         /// <summary>
-        /// Null and names over 32 characters are rejected; 32 characters fill the buffer.
+        /// Null and names of 32 characters or more are rejected; 31 characters, the longest kept with its NUL, read back.
         /// </summary>
         [Fact]
         public void FileName_RejectsNullAndOverlongNames()
         {
             OdtChgFile file = new OdtChgFile();
             Assert.Throws<ArgumentException>(() => file.FileName = null);
-            Assert.Throws<ArgumentException>(() => file.FileName = new string('A', 33));
+            Assert.Throws<ArgumentException>(() => file.FileName = new string('A', 32));
 
-            string full = new string('B', 32);
-            file.FileName = full;
-            Assert.Equal(full, file.FileName);
+            string longest = new string('B', 31);
+            file.FileName = longest;
+            Assert.Equal(longest, file.FileName);
         }
 
         /// <summary>
